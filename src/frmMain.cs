@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using System.IO;
+using System.Globalization;
 
 namespace BBR_Verification {
     public partial class frmMain : Form {
@@ -199,8 +200,15 @@ namespace BBR_Verification {
 
             // The final page is detected by the button caption, not by intStep.
             if (cmdNext.Text == "Finalize") {
-                OutputData();
-                Application.Exit();  
+                // If the file cannot be written, the wizard stays on this page with every reading,
+                // so Finalize can be pressed again.
+                try {
+                    OutputData();
+                    Application.Exit();  
+                }
+                catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException) {
+                    MessageBox.Show("The verification file could not be written: " + ex.Message);
+                }
             }
             else {
                 // Page 1 has no input to validate. On every other page the step advances only
@@ -224,10 +232,10 @@ namespace BBR_Verification {
             // The slash in the format is the date separator of the current culture, so the
             // timestamp text can vary by locale.
             string strData = currentTime.ToString("yyyy/MM/dd HH:mm:ss") + "," +
-                strTarget + "," + strTemp + "," + strTempOffset + "," +
-                strNullForce + "," + strDisplacement2g + "," + strDisplacement4g + "," + 
-                strGageTop + "," + strGageRed + "," + strGageWhite + "," + strGageBlue + ","+ 
-                strLowForce2g + "," + strLowForce4g + "," + strHighForce;
+                ToFileText(strTarget) + "," + ToFileText(strTemp) + "," + ToFileText(strTempOffset) + "," +
+                ToFileText(strNullForce) + "," + ToFileText(strDisplacement2g) + "," + ToFileText(strDisplacement4g) + "," + 
+                ToFileText(strGageTop) + "," + ToFileText(strGageRed) + "," + ToFileText(strGageWhite) + "," + ToFileText(strGageBlue) + ","+ 
+                ToFileText(strLowForce2g) + "," + ToFileText(strLowForce4g) + "," + ToFileText(strHighForce);
 
             // Uses the machine-wide application data folder, so all users append to the same file.
             string filepath = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData);
@@ -238,6 +246,17 @@ namespace BBR_Verification {
             using (StreamWriter outputFile = new StreamWriter(filepath, true)) {
                 outputFile.WriteLine(strData); 
             }
+        }
+        /// <summary>
+        /// Rewrites a stored reading with a period as the decimal separator, so that a decimal comma
+        /// from the regional settings cannot split a column of the output line.
+        /// </summary>
+        private static string ToFileText(string strValue) {
+            double dblValue;
+            if (double.TryParse(strValue, out dblValue)) {
+                return dblValue.ToString("0.00", CultureInfo.InvariantCulture);
+            }
+            return strValue;
         }
         /// <summary>
         /// Stores the entry for the current page and returns false if the entry is not a number.

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Resources;
@@ -37,6 +38,15 @@ namespace BBR_Verification.Tests {
             ((Button)Find(form, "cmdBack")).PerformClick();
         }
 
+        /// <summary>
+        /// Clicks Finalize, then lets the message loop take the quit that Application.Exit posts,
+        /// so that it cannot end a later test's message box at once.
+        /// </summary>
+        static void ClickFinalize(Form form) {
+            ((Button)Find(form, "cmdNext")).PerformClick();
+            Application.DoEvents();
+        }
+
         /// <summary>Clicks Next on page 1, then enters the readings from page 2 on.</summary>
         static void Advance(Form form, params string[] entries) {
             ((Button)Find(form, "cmdNext")).PerformClick();
@@ -44,6 +54,36 @@ namespace BBR_Verification.Tests {
                 Next(form, entry);
             }
         }
+
+        /// <summary>
+        /// MessageBox.Show is modal: a timer closes the box that the click opens, and the box is
+        /// returned, or null if none opened.
+        /// </summary>
+        static Form ClickClosingBox(Form form, Action click) {
+            Form box = null;
+            using (Timer timer = new Timer { Interval = 200 }) {
+                timer.Tick += delegate {
+                    box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != form);
+                    if (box != null) {
+                        timer.Stop();
+                        box.Close();
+                    }
+                };
+                timer.Start();
+                click();
+            }
+            return box;
+        }
+
+        static string CsvFile() {
+            string folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData),
+                "DaldaTec", "BBR Verification");
+            Directory.CreateDirectory(folder);
+            return Path.Combine(folder, "verificationFile.csv");
+        }
+
+        static readonly string[] expectedFields =
+            { "25.00", "24.87", "-0.13", "1.50", "0.61", "1.22", "0.30", "0.40", "0.50", "0.60", "19.60", "39.20", "980.00" };
 
         static bool EntryVisible(Form form) {
             return Find(form, "lblData").Visible && Find(form, "txtData").Visible && Find(form, "lblUnits").Visible;
@@ -84,20 +124,7 @@ namespace BBR_Verification.Tests {
         public void Next_RefusesEmptyOrNonNumericEntry(string entry) {
             using (frmMain form = ShowForm()) {
                 Advance(form, "25");
-                // MessageBox.Show is modal: a timer closes the box that the refusal opens.
-                Form box = null;
-                using (Timer timer = new Timer { Interval = 200 }) {
-                    timer.Tick += delegate {
-                        box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != form);
-                        if (box != null) {
-                            timer.Stop();
-                            box.Close();
-                        }
-                    };
-                    timer.Start();
-                    Next(form, entry);
-                }
-                Assert.NotNull(box);
+                Assert.NotNull(ClickClosingBox(form, () => Next(form, entry)));
                 Assert.Equal(strings.GetString("STEP3_INST"), Find(form, "txtInstructions").Text);
             }
         }
@@ -121,27 +148,51 @@ namespace BBR_Verification.Tests {
             }
         }
 
-        [Fact]
-        public void Finalize_AppendsOneCsvLineInOutputOrder() {
-            string folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData),
-                "DaldaTec", "BBR Verification");
-            Directory.CreateDirectory(folder);
-            string file = Path.Combine(folder, "verificationFile.csv");
+        [Theory]
+        [InlineData("")]
+        [InlineData("de-DE")]
+        public void Finalize_AppendsOneCsvLineInOutputOrder(string culture) {
+            string file = CsvFile();
             int before = File.Exists(file) ? File.ReadAllLines(file).Length : 0;
 
-            using (frmMain form = ShowForm()) {
-                Advance(form, readings);
-                ((Button)Find(form, "cmdNext")).PerformClick();
-                Assert.True(form.IsDisposed);
+            CultureInfo saved = CultureInfo.CurrentCulture;
+            CultureInfo regional = new CultureInfo(culture);
+            CultureInfo.CurrentCulture = regional;
+            try {
+                using (frmMain form = ShowForm()) {
+                    Advance(form, readings.Select(r => r.Replace(".", regional.NumberFormat.NumberDecimalSeparator)).ToArray());
+                    ClickFinalize(form);
+                    Assert.True(form.IsDisposed);
+                }
+            }
+            finally {
+                CultureInfo.CurrentCulture = saved;
             }
 
             string[] lines = File.ReadAllLines(file);
             Assert.Equal(before + 1, lines.Length);
             string[] fields = lines[lines.Length - 1].Split(',');
             DateTime stamp;
-            Assert.True(DateTime.TryParse(fields[0], out stamp));
-            Assert.Equal(new[] { "25.00", "24.87", "-0.13", "1.50", "0.61", "1.22", "0.30", "0.40", "0.50", "0.60", "19.60", "39.20", "980.00" },
-                fields.Skip(1));
+            Assert.True(DateTime.TryParse(fields[0], regional, DateTimeStyles.None, out stamp));
+            Assert.Equal(expectedFields, fields.Skip(1));
+        }
+
+        [Fact]
+        public void Finalize_KeepsReadingsWhenFileCannotBeWritten() {
+            string file = CsvFile();
+            using (frmMain form = ShowForm()) {
+                Advance(form, readings);
+                using (new FileStream(file, FileMode.Append, FileAccess.Write, FileShare.None)) {
+                    Assert.NotNull(ClickClosingBox(form, () => ClickFinalize(form)));
+                }
+                Assert.False(form.IsDisposed);
+                Assert.Equal(strings.GetString("STEP14_INST"), Find(form, "txtInstructions").Text);
+
+                ClickFinalize(form);
+                Assert.True(form.IsDisposed);
+            }
+            string[] lines = File.ReadAllLines(file);
+            Assert.Equal(expectedFields, lines[lines.Length - 1].Split(',').Skip(1));
         }
     }
 }
